@@ -6,7 +6,7 @@ namespace BriviRa
 	[Guid("546267b0-d4ac-4bc1-9228-70e3bb312ea2")]
 	[TypeLibType(TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	[ComImport]
-	public interface ZenlanoGrayFilter : _IZenlanoGrayFilterEvents_Event, IZenlanoGrayFilter
+	public interface ZenlanoGrayFilter : _IZenlanoGrayFilterEvents_Event, IZenlanoGrayFilter4
 	{
 	}
 }

@@ -47,6 +47,6 @@ namespace BriviRa
 	{
 		X_DIRECTION = 0,
 		Y_DIRECTION = 1,
-		XY_DIRECTION = 2,
+		DIRECTION_BOTH = 2,
 	}
 }
