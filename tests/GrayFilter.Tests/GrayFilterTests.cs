@@ -100,6 +100,13 @@ namespace GrayFilter.Tests
 			return opened;
 		}
 
+		// A file dialog's Open or Save.
+		private static bool Ok(Form dialog)
+		{
+			dialog.AcceptButton.PerformClick();
+			return true;
+		}
+
 		private static bool Press(Form dialog, string button)
 		{
 			((Button)dialog.Controls.Find(button, true)[0]).PerformClick();
@@ -177,15 +184,19 @@ namespace GrayFilter.Tests
 		}
 
 		[Fact]
-		public void LoadImage_ShowsAGrayBmp_AndTurnsAColourOneIntoBlankGray()
+		public void LoadImage_ShowsAGrayBmp_CancelKeepsTheImage_AndTurnsAColourOneIntoBlankGray()
 		{
 			string gray = Path.Combine(directory, "gray.bmp");
 			WriteGrayBmp(gray, 5, 4, Source);
 			Field<OpenFileDialog>("openFileDialog1").FileName = gray;
-			Assert.Equal(new[] { "DialogForm" }, Click("btnLoadImage_Click"));
+			Assert.Equal(new[] { "DialogForm" }, Click("btnLoadImage_Click", Ok));
 			Assert.Equal(Source, Image.Pixels);
 			Assert.Equal(new[] { 5, 4, 8 }, new[] { Image.ImageWidth, Image.ImageHeight, Image.BitPerPixel });
 			Assert.Equal(Color.FromArgb(20, 20, 20), Shown(1, 2));
+			Click("btnMaxFilter_Click");
+			byte[] filtered = (byte[])Image.Pixels.Clone();
+			Assert.Equal(new[] { "DialogForm" }, Click("btnLoadImage_Click"));
+			Assert.Equal(filtered, Image.Pixels);
 
 			string colour = Path.Combine(directory, "colour.bmp");
 			using (Bitmap bitmap = new Bitmap(3, 2, PixelFormat.Format24bppRgb))
@@ -193,18 +204,20 @@ namespace GrayFilter.Tests
 				bitmap.Save(colour, ImageFormat.Bmp);
 			}
 			Field<OpenFileDialog>("openFileDialog1").FileName = colour;
-			Assert.Equal(new[] { "DialogForm", "MessageBoxForm" }, Click("btnLoadImage_Click"));
+			Assert.Equal(new[] { "DialogForm", "MessageBoxForm" }, Click("btnLoadImage_Click", Ok));
 			Assert.Equal(new[] { 512, 480, 8 }, new[] { Image.ImageWidth, Image.ImageHeight, Image.BitPerPixel });
 			Assert.Equal(FVXIMAGE_IMAGE_TYPE.FVXIMAGE_GRAY, Image.ImageType);
 			Assert.All(Image.Pixels, pixel => Assert.Equal(0, pixel));
 		}
 
 		[Fact]
-		public void SaveImage_WritesAn8BitGrayBmp()
+		public void SaveImage_WritesAn8BitGrayBmp_AndCancelWritesNothing()
 		{
 			SetImage(5, 4, Source);
 			string path = Path.Combine(directory, "saved.bmp");
 			Field<SaveFileDialog>("saveFileDialog1").FileName = path;
+			Assert.Equal(new[] { "DialogForm" }, Click("btnSaveImage_Click", Ok));
+			SetImage(5, 4, Expected(0, 0, 0, 0, 0, 0));
 			Assert.Equal(new[] { "DialogForm" }, Click("btnSaveImage_Click"));
 			using (Bitmap bitmap = new Bitmap(path))
 			{
@@ -220,12 +233,12 @@ namespace GrayFilter.Tests
 			string notBmp = Path.Combine(directory, "text.bmp");
 			File.WriteAllText(notBmp, "not a bitmap");
 			Field<OpenFileDialog>("openFileDialog1").FileName = notBmp;
-			Assert.Equal(new[] { "DialogForm", "MessageBoxForm" }, Click("btnLoadImage_Click"));
+			Assert.Equal(new[] { "DialogForm", "MessageBoxForm" }, Click("btnLoadImage_Click", Ok));
 			Assert.NotEqual(0, ErrCode("axZenlanoFileAccess1"));
 			Assert.Equal(Source, Image.Pixels);
 
 			Field<SaveFileDialog>("saveFileDialog1").FileName = Path.Combine(directory, "none", "saved.bmp");
-			Assert.Equal(new[] { "DialogForm", "MessageBoxForm" }, Click("btnSaveImage_Click"));
+			Assert.Equal(new[] { "DialogForm", "MessageBoxForm" }, Click("btnSaveImage_Click", Ok));
 			Assert.NotEqual(0, ErrCode("axZenlanoFileAccess1"));
 		}
 

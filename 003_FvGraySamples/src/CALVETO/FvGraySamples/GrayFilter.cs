@@ -523,9 +523,7 @@ namespace GrayFilter
 			openFileDialog1.Filter = "bitmap file(*.bmp)|*.bmp";
 			openFileDialog1.DefaultExt = "*.bmp";
 
-			openFileDialog1.ShowDialog();
-			
-			if ( openFileDialog1.FileName.Length > 0 )
+			if (( openFileDialog1.ShowDialog() == DialogResult.OK ) && ( openFileDialog1.FileName.Length > 0 ))
 			{
 				//ファイル名指定
 				axZenlanoFileAccess1.FilePath = openFileDialog1.FileName;
@@ -565,9 +563,7 @@ namespace GrayFilter
 			saveFileDialog1.Filter = "bitmap file(*.bmp)|*.bmp";
 			saveFileDialog1.DefaultExt = "*.bmp";
 
-			saveFileDialog1.ShowDialog();
-			
-			if ( saveFileDialog1.FileName.Length > 0 )
+			if (( saveFileDialog1.ShowDialog() == DialogResult.OK ) && ( saveFileDialog1.FileName.Length > 0 ))
 			{
 				axZenlanoFileAccess1.FilePath = saveFileDialog1.FileName;
 
