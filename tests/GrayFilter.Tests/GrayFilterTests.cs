@@ -252,7 +252,7 @@ namespace GrayFilter.Tests
 				{ "btnLaplacian_Click", Expected(207, 127, 8, 255, 84, 32) },
 				{ "btnMinFilter_Click", Expected(20, 20, 128, 20, 20, 128) },
 				{ "btnMaxFilter_Click", Expected(132, 140, 142, 132, 140, 145) },
-				{ "button5_Click", Expected(20, 128, 132, 20, 20, 128) },
+				{ "btnMin4Filter_Click", Expected(20, 128, 132, 20, 20, 128) },
 				{ "btnMax4Filter_Click", Expected(132, 136, 140, 130, 140, 142) },
 				{ "btnMedian_Click", Expected(110, 130, 135, 115, 130, 138) },
 				{ "btnSharp_Click", Expected(255, 136, 135, 0, 219, 156) },

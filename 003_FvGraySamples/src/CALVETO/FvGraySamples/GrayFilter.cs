@@ -35,7 +35,7 @@ namespace GrayFilter
 		private System.Windows.Forms.Button btnLoadImage;
 		private System.Windows.Forms.Button btnAveraging;
 		private System.Windows.Forms.Button btnMinFilter;
-		private System.Windows.Forms.Button button5;
+		private System.Windows.Forms.Button btnMin4Filter;
 		private System.Windows.Forms.Button btnMedian;
 		private System.Windows.Forms.Button btnSobel;
 		private System.Windows.Forms.Button btnFdefferential;
@@ -95,7 +95,7 @@ namespace GrayFilter
 			this.btnLoadImage = new System.Windows.Forms.Button();
 			this.btnAveraging = new System.Windows.Forms.Button();
 			this.btnMinFilter = new System.Windows.Forms.Button();
-			this.button5 = new System.Windows.Forms.Button();
+			this.btnMin4Filter = new System.Windows.Forms.Button();
 			this.btnMedian = new System.Windows.Forms.Button();
 			this.btnSobel = new System.Windows.Forms.Button();
 			this.btnFdefferential = new System.Windows.Forms.Button();
@@ -228,15 +228,15 @@ namespace GrayFilter
 			this.btnMinFilter.UseVisualStyleBackColor = true;
 			this.btnMinFilter.Click += new System.EventHandler(this.btnMinFilter_Click);
 			// 
-			// button5
+			// btnMin4Filter
 			// 
-			this.button5.Location = new System.Drawing.Point(19, 88);
-			this.button5.Name = "button5";
-			this.button5.Size = new System.Drawing.Size(91, 24);
-			this.button5.TabIndex = 11;
-			this.button5.Text = "4近傍最小値";
-			this.button5.UseVisualStyleBackColor = true;
-			this.button5.Click += new System.EventHandler(this.button5_Click);
+			this.btnMin4Filter.Location = new System.Drawing.Point(19, 88);
+			this.btnMin4Filter.Name = "btnMin4Filter";
+			this.btnMin4Filter.Size = new System.Drawing.Size(91, 24);
+			this.btnMin4Filter.TabIndex = 11;
+			this.btnMin4Filter.Text = "4近傍最小値";
+			this.btnMin4Filter.UseVisualStyleBackColor = true;
+			this.btnMin4Filter.Click += new System.EventHandler(this.btnMin4Filter_Click);
 			// 
 			// btnMedian
 			// 
@@ -361,7 +361,7 @@ namespace GrayFilter
 			this.groupBox1.Controls.Add(this.btnFdefferential);
 			this.groupBox1.Controls.Add(this.btnSobel);
 			this.groupBox1.Controls.Add(this.btnMedian);
-			this.groupBox1.Controls.Add(this.button5);
+			this.groupBox1.Controls.Add(this.btnMin4Filter);
 			this.groupBox1.Controls.Add(this.btnMinFilter);
 			this.groupBox1.Controls.Add(this.btnAveraging);
 			this.groupBox1.Location = new System.Drawing.Point(12, 72);
@@ -646,7 +646,7 @@ namespace GrayFilter
 			axZenlanoDisplayEx1.DrawImage(axZenlanoImage1.GetOcx());
 		}
 
-		private void button5_Click(object sender, System.EventArgs e)
+		private void btnMin4Filter_Click(object sender, System.EventArgs e)
 		{
 			axZenlanoImage1.CopyTo(axZenlanoImage2.GetOcx());
 			axZenlanoGrayFilter1.Min4Filter(this.axZenlanoImage1.GetOcx(), this.axZenlanoImage2.GetOcx(), BriviRa.MINMAX4_MODE_TYPE.MINMAX4_MODE0);
