@@ -583,7 +583,7 @@ namespace GrayFilter
 		private void btnExeRegion_Click(object sender, System.EventArgs e)
 		{
 			int					intErrCode  = 0;
-            double xTempo = 0.0;
+            double dblTemp = 0.0;
             axZenlanoROI1.SetRectangle( m_ExeRegion );
 			axZenlanoROI1.UsePoint = false;
 
@@ -594,16 +594,16 @@ namespace GrayFilter
 			    axZenlanoROI1.GetRectangle( m_ExeRegion );
 			    if (m_ExeRegion.xe < m_ExeRegion.xs) 
 				{
-					xTempo = m_ExeRegion.xs;
+					dblTemp = m_ExeRegion.xs;
 					m_ExeRegion.xs = m_ExeRegion.xe;
-					m_ExeRegion.xe = xTempo;
+					m_ExeRegion.xe = dblTemp;
 			    }
 				
 			    if (m_ExeRegion.ye < m_ExeRegion.ys) 
 				{
-					xTempo = m_ExeRegion.ys;
+					dblTemp = m_ExeRegion.ys;
 					m_ExeRegion.ys = m_ExeRegion.ye;
-					m_ExeRegion.ye = xTempo;
+					m_ExeRegion.ye = dblTemp;
 			    }
 
 			    axZenlanoGrayFilter1.SetInspectArea( m_ExeRegion );
