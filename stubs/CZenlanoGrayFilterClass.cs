@@ -1,7 +1,7 @@
 // Stand-in for the Zenlano library's gray filter (BriviRa.CZenlanoGrayFilterClass, the object of
 // AxBriviRa.AxZenlanoGrayFilter), which can't be had here. It filters 8-bit gray images for real: each filter
 // writes the destination only inside the inspect area (the whole image until one is set) and off the image's
-// one-pixel border, every result clamped to 0-255. The members that no job of the program reaches throw.
+// one-pixel border, every result clamped to 0-255. The members that GrayFilter never calls throw.
 namespace BriviRa
 {
 	using System;
